@@ -25,3 +25,10 @@ public interface IWorkflowStep
     /// </summary>
     ValueTask ExecuteAsync(IWorkflowContext context, CancellationToken cancellationToken);
 }
+
+/// <summary>
+/// The channel through which steps report back while an <see cref="IWorkflow"/> runs.
+/// </summary>
+public interface IWorkflowContext
+{
+}

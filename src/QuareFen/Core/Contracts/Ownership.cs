@@ -154,3 +154,10 @@ public static class Ownership
         }
     }
 }
+
+/// <summary>
+/// A handle that tears a value down through either dispose path.
+/// </summary>
+public interface IOwn : IDisposable, IAsyncDisposable
+{
+}
